@@ -1,0 +1,11 @@
+using UnityEngine.UI;
+
+public class OverView : View
+{
+	public Image imgRate;
+
+	public void Show(OverArgs oa)
+	{
+		ShowPanel();
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ShareView : View
+{
+	public GameObject more;
+}

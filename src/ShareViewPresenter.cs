@@ -1,0 +1,8 @@
+public class ShareViewPresenter : ViewPresenterMono<ShareViewPresenter, ShareView>
+{
+	public void ShowPanelAndMore()
+	{
+		ShowPanel();
+		ViewComponent.more.SetActive(true);
+	}
+}
