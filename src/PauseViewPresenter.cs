@@ -19,7 +19,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 			audios = FindObjectsOfType<AudioSource>();
 			for(int i = 0;i < audios.Length;i++)
 			{
-				(audios[i] as AudioSource).enabled = true;
+				audios[i].enabled = true;
 			}
 			audios = null;
 			GameMgr.Instance.playerCarControll.engineSoundOn.enabled = false;
@@ -179,7 +179,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		audios = FindObjectsOfType<AudioSource>();
 		for(int i = 0;i < audios.Length;i++)
 		{
-			(audios[i] as AudioSource).enabled = false;
+			audios[i].enabled = false;
 		}
 		// The panel and the PAUSE state come 0.2 seconds later.
 		Invoke("Show",0.2f);
@@ -201,10 +201,10 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		audios = FindObjectsOfType<AudioSource>();
 		for(int i = 0;i < audios.Length;i++)
 		{
-			(audios[i] as AudioSource).enabled = true;
+			audios[i].enabled = true;
 			// Looping sources are restarted with Play after re-enabling; non-looping ones are only
 			// enabled.
-			if((audios[i] as AudioSource).loop)
+			if(audios[i].loop)
 			{
 				audios[i].Play();
 			}
