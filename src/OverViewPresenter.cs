@@ -12,8 +12,7 @@ public class OverViewPresenter : ViewPresenterMono<OverViewPresenter, OverView>
 			break;
 		case ViewEvent.Restart:
 			// Restart reloads whichever scene is active, by its name.
-			Scene _scene = SceneManager.GetActiveScene();
-			SceneManager.LoadScene(_scene.name);
+			SceneManager.LoadScene(SceneManager.GetActiveScene().name);
 			break;
 		case ViewEvent.Rank:
 			GameManager.ShowLeaderboardsRequested( PlayerManager.Instance.Star,1);

@@ -40,25 +40,21 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		case ViewEvent.CameraChange:
 			// The index is stored first because SetCamera reads it back from SetManager; o must be
 			// a boxed int.
-			int cameraIndex = (int)o;
-			SetManager.Instance.CameraType = cameraIndex;
+			SetManager.Instance.CameraType = (int)o;
 			SetCamera();
 			break;
 		case ViewEvent.ControlChange:
-			int controlIndex = (int)o;
-			SetManager.Instance.ControlType = controlIndex;
+			SetManager.Instance.ControlType = (int)o;
 			SetController();
 			break;
 		case ViewEvent.Set:
 			ViewComponent.ShowSet(SetManager.Instance.MusicVolume,SetManager.Instance.SoundVolume);
 			break;
 		case ViewEvent.SoundVolueChange:
-			float s = (float)o;
-			SetManager.Instance.SoundVolume = s;
+			SetManager.Instance.SoundVolume = (float)o;
 			break;
 		case ViewEvent.MusicVolueChange:
-			float m = (float)o;
-			SetManager.Instance.MusicVolume = m;
+			SetManager.Instance.MusicVolume = (float)o;
 			break;
 		case ViewEvent.Game1:
 			GameManager.OpenDownload("com.example.app.one");
@@ -214,8 +210,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 
 
 	public void Load() {
-		Scene _scene = SceneManager.GetActiveScene();
-		SceneManager.LoadScene(_scene.name);
+		SceneManager.LoadScene(SceneManager.GetActiveScene().name);
 	}
 
 	void ShowLoad()
