@@ -22,8 +22,8 @@ public class GameContext : MonoBehaviour
             gameContext = this;
             GameManager.SetPackage("com.games.hd.drift.city");
 
-            GameInterface gameRatingPolicy = new GameInterfaceImp();
-            gameRatingPolicy.SetInterface(gameRatingPolicy);
+            GameInterface gameInterface = new GameInterfaceImp();
+            gameInterface.SetInterface(gameInterface);
 
             // CarManager is sized by the number of prefabs assigned to this context.
             if (CarManager.Instance == null)

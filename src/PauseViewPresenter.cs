@@ -12,7 +12,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 		case ViewEvent.LoadScene:
 			// o must be a boxed bool here, or the cast throws. True exits to Garage; false shows
 			// an ad and reloads the current scene.
-			bool b = (bool)o;
+			bool toGarage = (bool)o;
 			// Time.timeScale survives scene loads, so it is reset to 1 before loading.
 			Time.timeScale = 1;
 			// This re-enables every AudioSource that ShowPanel disabled.
@@ -23,7 +23,7 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 			}
 			audios = null;
 			GameMgr.Instance.playerCarControll.engineSoundOn.enabled = false;
-			LoadScene(b);
+			LoadScene(toGarage);
 			break;
 		case ViewEvent.Resume:
 			ResumeGame();
@@ -72,9 +72,9 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 
 	}
 
-	void LoadScene(bool b)
+	void LoadScene(bool toGarage)
 	{
-		if(b)
+		if(toGarage)
 		{
 			GameManager.ExitMenu();
 			SceneManager.LoadScene("Garage");
@@ -144,9 +144,9 @@ public class PauseViewPresenter : ViewPresenterMono<PauseViewPresenter, PauseVie
 	}
 
 
-	private void SetController(int ty)
+	private void SetController(int index)
 	{
-		InputSystem.inputSystem.SwitchController(ty);
+		InputSystem.inputSystem.SwitchController(index);
 	}
 	
 	private void SetTiltController()

@@ -3,7 +3,7 @@ using UnityEngine;
 public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter, PopularizeView>
 {
 
-	int num = 0;
+	int showCount = 0;
 
 	protected override void Execute (ViewEvent ve, object o)
 	{
@@ -20,14 +20,14 @@ public class PopularizeViewPresenter : ViewPresenterMono<PopularizeViewPresenter
 	public override void ShowPanel ()
 	{
 		// The panel opens at most twice per presenter instance; later calls do nothing.
-		if(num >= 2)
+		if(showCount >= 2)
 		{
 			return;
 		}
 
 		base.ShowPanel ();
 		
-		num++;
+		showCount++;
 	}
 
 	#endregion
